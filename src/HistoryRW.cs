@@ -593,7 +593,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-1(FILEHASH) :" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH) :" + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH) :" + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
@@ -609,7 +609,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-1(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH) :" + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH) :" + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
@@ -629,7 +629,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-256(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
@@ -645,7 +645,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-256(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
@@ -665,7 +665,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-384(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
@@ -681,7 +681,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-384(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
@@ -701,7 +701,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-512(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
@@ -717,7 +717,7 @@ namespace HashMaker_The_Last_
                             {
                                 sw.WriteLine("比較対象A SHA-512(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
-                                sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_wordhash);
+                                sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
                                 sw.WriteLine("Date :" + System.DateTime.Now); sw.WriteLine("");
                                 sw.Close();
