@@ -51,16 +51,16 @@ namespace HashMaker_The_Last_
 		public static void MD5Make_File()
 		{
             //Byte Data
-            FileStream fileRead = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read);
-            // The whole file is loaded into memory at once, so its length must fit in an int-sized
-            // byte array; much larger files fail here.
-            SET.md5_file_byte = new byte[fileRead.Length];
-            // A single Read call is trusted to fill the buffer; the returned count is not checked,
-            // so any bytes it leaves unread stay zero and are hashed as zeros.
-            fileRead.Read(SET.md5_file_byte, 0, SET.md5_file_byte.Length);
-            // The stream is closed only when every step above succeeds; an exception while
-            // allocating or reading leaves the file handle open.
-            fileRead.Close();
+            using (FileStream fileRead = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read))
+            {
+                // The whole file is loaded into memory at once, so its length must fit in an int-sized
+                // byte array; much larger files fail here.
+                SET.md5_file_byte = new byte[fileRead.Length];
+                // A single Read call is trusted to fill the buffer; the returned count is not checked,
+                // so any bytes it leaves unread stay zero and are hashed as zeros.
+                fileRead.Read(SET.md5_file_byte, 0, SET.md5_file_byte.Length);
+                fileRead.Close();
+            }
 
             //MD5 Make
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
@@ -190,13 +190,15 @@ namespace HashMaker_The_Last_
 			{
 				case 0:
                     //Byte Data
-                    FileStream fileRead1 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read);
-                    // The buffer is sized from the stream length taken when the file is opened. A
-                    // zero-length file gives an empty array, which still hashes to the algorithm's
-                    // fixed digest for empty input.
-                    SET.sha_file_byte = new byte[fileRead1.Length];
-                    fileRead1.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                    fileRead1.Close();
+                    using (FileStream fileRead1 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read))
+                    {
+                        // The buffer is sized from the stream length taken when the file is opened. A
+                        // zero-length file gives an empty array, which still hashes to the algorithm's
+                        // fixed digest for empty input.
+                        SET.sha_file_byte = new byte[fileRead1.Length];
+                        fileRead1.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
+                        fileRead1.Close();
+                    }
 
                     //SHA1 Make
                     SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
@@ -216,10 +218,12 @@ namespace HashMaker_The_Last_
                     break;
 				case 1:
                     //Byte Data
-                    FileStream fileRead2 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read);
-                    SET.sha_file_byte = new byte[fileRead2.Length];
-                    fileRead2.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                    fileRead2.Close();
+                    using (FileStream fileRead2 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read))
+                    {
+                        SET.sha_file_byte = new byte[fileRead2.Length];
+                        fileRead2.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
+                        fileRead2.Close();
+                    }
 
                     //SHA256 Make
                     SHA256CryptoServiceProvider sha256 = new SHA256CryptoServiceProvider();
@@ -240,10 +244,12 @@ namespace HashMaker_The_Last_
 				case 2:
 
                     //Byte Data
-                    FileStream fileRead3 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read);
-                    SET.sha_file_byte = new byte[fileRead3.Length];
-                    fileRead3.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                    fileRead3.Close();
+                    using (FileStream fileRead3 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read))
+                    {
+                        SET.sha_file_byte = new byte[fileRead3.Length];
+                        fileRead3.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
+                        fileRead3.Close();
+                    }
 
                     //SHA384 Make
                     SHA384CryptoServiceProvider sha384 = new SHA384CryptoServiceProvider();
@@ -264,10 +270,12 @@ namespace HashMaker_The_Last_
 				case 3:
 
                     //Byte Data
-                    FileStream fileRead4 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read);
-                    SET.sha_file_byte = new byte[fileRead4.Length];
-                    fileRead4.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                    fileRead4.Close();
+                    using (FileStream fileRead4 = new FileStream(SET.Filepath, FileMode.Open, FileAccess.Read))
+                    {
+                        SET.sha_file_byte = new byte[fileRead4.Length];
+                        fileRead4.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
+                        fileRead4.Close();
+                    }
 
                     //SHA512 Make
                     SHA512CryptoServiceProvider sha512 = new SHA512CryptoServiceProvider();
