@@ -142,7 +142,7 @@ namespace HashMaker_The_Last_
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
                 SET.Filepath = dialog.FileName;
             }
-            Run(HistoryRW.Historychuchu);
+            Run(HistoryRW.HistoryExport);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace HashMaker_The_Last_
         /// <summary>
         /// Exports the current log to SET.Filepath, replacing that file's contents.
         /// </summary>
-        public static void Historychuchu()
+        public static void HistoryExport()
         {
             System.IO.StreamReader sr =
                 new System.IO.StreamReader(HashMakerTheLast.SET.HFile, SJISENC);

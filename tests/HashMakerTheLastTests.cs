@@ -188,7 +188,7 @@ namespace HashMaker_The_Last_
         {
             Compare(0, 0, MD5_ABC, "abc", "一致");
             HashMakerTheLast.SET.Filepath = Path.Combine(dir, "export.txt");
-            HistoryRW.Historychuchu();
+            HistoryRW.HistoryExport();
 
             string exported = File.ReadAllText(HashMakerTheLast.SET.Filepath, HistoryRW.SJISENC);
             Assert.Equal(Log + Environment.NewLine, exported);
