@@ -12,7 +12,7 @@ namespace HashMaker_The_Last_
         public static class SET
         {
             public static string Text, Filepath, md5_wordhash, md5_filehash, sha_wordhash, sha_filehash, HFile, History;
-            public static string MD5_matchesA, MD5_matchesB, SHA_matchesA, SHA_matchesB, SHA_mathcesReserve;
+            public static string MD5_matchesA, MD5_matchesB, SHA_matchesA, SHA_matchesB, SHA_matchesReserve;
             public static byte[] md5_word_byte, md5_file_byte, sha_word_byte, sha_file_byte, bs;
             public static int sha_switch, MD5ML, SHAML;
             public static bool WOF_MD5, WOF_SHA, MR;
@@ -123,7 +123,7 @@ namespace HashMaker_The_Last_
                     SET.SHAML = mode;
                     SET.SHA_matchesA = ABox.Text;
                     SET.SHA_matchesB = BBox.Text;
-                    SET.SHA_mathcesReserve = hashA;
+                    SET.SHA_matchesReserve = hashA;
                     HistoryRW.SHA_Matches();
                 }
                 MatchLabel.Text = SET.MR ? "一致" : "不一致";

@@ -745,10 +745,10 @@ namespace HashMaker_The_Last_
                             if (HashMakerTheLast.SET.MR)
                             {
                                 sw.WriteLine("比較対象A SHA-1(FILE) :" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesA);
-                                // In file-to-file mode, A's own hash comes from SHA_mathcesReserve
+                                // In file-to-file mode, A's own hash comes from SHA_matchesReserve
                                 // and B's hash from sha_filehash. Both must be set before this
                                 // call, or the entry records stale values.
-                                sw.WriteLine("比較対象A(HASH) : " + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH) : " + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH) :" + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
@@ -765,7 +765,7 @@ namespace HashMaker_The_Last_
                             else
                             {
                                 sw.WriteLine("比較対象A SHA-1(FILE) :" + HashMakerTheLast.SET.SHA_matchesA);
-                                sw.WriteLine("比較対象A(HASH) :" + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH) :" + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH) :" + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
@@ -786,7 +786,7 @@ namespace HashMaker_The_Last_
                             if (HashMakerTheLast.SET.MR)
                             {
                                 sw.WriteLine("比較対象A SHA-256(FILE) :" + HashMakerTheLast.SET.SHA_matchesA);
-                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
@@ -805,7 +805,7 @@ namespace HashMaker_The_Last_
                                 // The A label here reads FILEHASH on a mismatch, while the match
                                 // branch above writes FILE. Readers of the log must accept both.
                                 sw.WriteLine("比較対象A SHA-256(FILEHASH) :" + HashMakerTheLast.SET.SHA_matchesA);
-                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
@@ -826,7 +826,7 @@ namespace HashMaker_The_Last_
                             if (HashMakerTheLast.SET.MR)
                             {
                                 sw.WriteLine("比較対象A SHA-384(FILE) :" + HashMakerTheLast.SET.SHA_matchesA);
-                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
@@ -843,7 +843,7 @@ namespace HashMaker_The_Last_
                             else
                             {
                                 sw.WriteLine("比較対象A SHA-384(FILE) :" + HashMakerTheLast.SET.SHA_matchesA);
-                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
@@ -864,7 +864,7 @@ namespace HashMaker_The_Last_
                             if (HashMakerTheLast.SET.MR)
                             {
                                 sw.WriteLine("比較対象A SHA-512(FILE) :" + HashMakerTheLast.SET.SHA_matchesA);
-                                sw.WriteLine("比較対象A(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH) :" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 一致");
@@ -881,7 +881,7 @@ namespace HashMaker_The_Last_
                             else
                             {
                                 sw.WriteLine("比較対象A SHA-512(FILE) :" + HashMakerTheLast.SET.SHA_matchesA);
-                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_mathcesReserve);
+                                sw.WriteLine("比較対象A(HASH)" + Environment.NewLine + HashMakerTheLast.SET.SHA_matchesReserve);
                                 sw.WriteLine("比較対象B(FILE) :" + HashMakerTheLast.SET.SHA_matchesB);
                                 sw.WriteLine("比較対象B(HASH)" + Environment.NewLine + HashMakerTheLast.SET.sha_filehash);
                                 sw.WriteLine("比較結果 : 不一致");
