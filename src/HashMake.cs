@@ -9,8 +9,7 @@ namespace HashMaker_The_Last_
 	public class HashMake : HashMakerTheLast
 	{
 		/// <summary>
-		/// This static field is shared by every caller; the methods shown here never read or write
-		/// it.
+		/// This static field is shared by every caller; no method reads or writes it.
 		/// </summary>
 		public static StringBuilder result = new StringBuilder();
 
