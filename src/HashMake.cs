@@ -58,7 +58,6 @@ namespace HashMaker_The_Last_
                 // A single Read call is trusted to fill the buffer; the returned count is not checked,
                 // so any bytes it leaves unread stay zero and are hashed as zeros.
                 fileRead.Read(SET.md5_file_byte, 0, SET.md5_file_byte.Length);
-                fileRead.Close();
             }
 
             //MD5 Make
@@ -196,7 +195,6 @@ namespace HashMaker_The_Last_
                         // fixed digest for empty input.
                         SET.sha_file_byte = new byte[fileRead1.Length];
                         fileRead1.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                        fileRead1.Close();
                     }
 
                     //SHA1 Make
@@ -221,7 +219,6 @@ namespace HashMaker_The_Last_
                     {
                         SET.sha_file_byte = new byte[fileRead2.Length];
                         fileRead2.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                        fileRead2.Close();
                     }
 
                     //SHA256 Make
@@ -247,7 +244,6 @@ namespace HashMaker_The_Last_
                     {
                         SET.sha_file_byte = new byte[fileRead3.Length];
                         fileRead3.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                        fileRead3.Close();
                     }
 
                     //SHA384 Make
@@ -273,7 +269,6 @@ namespace HashMaker_The_Last_
                     {
                         SET.sha_file_byte = new byte[fileRead4.Length];
                         fileRead4.Read(SET.sha_file_byte, 0, SET.sha_file_byte.Length);
-                        fileRead4.Close();
                     }
 
                     //SHA512 Make
